@@ -8,8 +8,14 @@ public partial class mainScript : MonoBehaviour
 {
 	internal sealed partial class j : Boo.Lang.GenericGenerator<WaitForSeconds>
 	{
+		internal mainScript script;
+		public j(mainScript self_) { script = self_; }
+		public override IEnumerator<WaitForSeconds> GetEnumerator() { return new mainScript.j.k(script); }
 		internal sealed partial class k : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
 		{
+			internal mainScript bk;
+			public k(mainScript self_) { bk = self_; }
+
 			public override bool MoveNext()
 			{
 				// Boo generator state machine: the default branch runs on the first MoveNext, each
@@ -500,6 +506,32 @@ public partial class mainScript : MonoBehaviour
 			internal Vector3 ce;
 			internal mainScript cf;
 			public aa(mainScript self_) { cf = self_; }
+
+			public override bool MoveNext()
+			{
+				switch (_state)
+				{
+				// Generator form of SetRetry: the camera jumps to the mode menu with no loading
+				// curtain, then the rate button slides in half a second later unless rated.
+				default:
+					this.cf.currentScene = 6;
+					this.cd = -2400;
+					this.ce = UnityEngine.Camera.main.transform.localPosition;
+					this.ce.y = this.cd;
+					UnityEngine.Camera.main.transform.localPosition = this.ce;
+					UnityEngine.GameObject.FindGameObjectWithTag("jessica").transform.localPosition = new UnityEngine.Vector3(170f, -222f, -1f);
+					return Yield(2, new WaitForSeconds(0.5f));
+				case 2:
+					if (UnityEngine.PlayerPrefs.GetInt("rated", 0) == 0)
+					{
+						this.cf.StartCoroutine(this.cf.MoveObject(UnityEngine.GameObject.FindGameObjectWithTag("buttonRATE").transform, new UnityEngine.Vector3(-600f, 70f, -2f), new UnityEngine.Vector3(0f, 70f, -2f), 0.5f));
+					}
+					YieldDefault(1);
+					return false;
+				case 1:
+					return false;
+				}
+			}
 		}
 	}
 }

@@ -3,7 +3,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 
-[Serializable]
 public partial class mainScript : MonoBehaviour
 {
 	/// <summary>
