@@ -867,7 +867,7 @@ public partial class mainScript : MonoBehaviour
 			soundOn = true;
 			((scriptAnimation)GameObject.FindGameObjectWithTag("sound").GetComponent(typeof(scriptAnimation))).SetFrame(3);
 			soundClick.volume = 0.7f;
-			soundGota.volume = 0.9f;
+			soundGota.volume = 1.0f;
 			soundRelogio.volume = 0.7f;
 			soundEsponja.volume = 0.9f;
 			soundShampo.volume = 1.0f;
