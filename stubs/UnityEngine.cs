@@ -101,7 +101,9 @@ namespace UnityEngine
 					invocation.owner.Send(invocation.method);
 				}
 			}
-			foreach (Coroutine coroutine in coroutines.ToList())
+			// The newest coroutine resumes first, so one that started a move resumes after the move's
+			// last step and has the last word on where the object stands.
+			foreach (Coroutine coroutine in Enumerable.Reverse(coroutines.ToList()))
 			{
 				if (!coroutine.done && coroutine.frame < frame && (coroutine.resumeAt < 0 || now >= coroutine.resumeAt - Epsilon))
 				{

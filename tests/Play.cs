@@ -6,7 +6,7 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>A run of the example host, in a fresh folder four deep (or the last one, for a next run).</summary>
-sealed class Play
+public sealed class Play
 {
 	readonly StringWriter output = new StringWriter();
 

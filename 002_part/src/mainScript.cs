@@ -438,8 +438,10 @@ public partial class mainScript : MonoBehaviour
 							}
 							else if (buttonTag == "sobra1")
 							{
-								// sobra1 is handled without the isPincaMode check that sobra2 has.
-								StartCoroutine(SetPincaTirar(1));
+								if (isPincaMode)
+								{
+									StartCoroutine(SetPincaTirar(1));
+								}
 							}
 							else if (buttonTag == "sobra2")
 							{
