@@ -15,10 +15,7 @@ public class MenuTests
 		Play play = new Play();
 		Assert.EndsWith("sound clipClick 0.7\n", play.Do("tap play"));
 		Assert.Contains("position=(0, 1200, -10)", play.Show("MainCamera"));
-		UnityEngine.PlayerPrefs.SetInt("firstPlay", 0);
-		UnityEngine.PlayerPrefs.Save();
-		play = new Play(nextRun: true);
-		play.Do("tap play");
+		play = Play.OnModeMenu();
 		Assert.Contains("position=(0, -2400, -10)", play.Show("MainCamera"));
 	}
 

@@ -21,6 +21,17 @@ public sealed class Play
 
 	public Session Session { get; }
 
+	/// <summary>A run after the final screen was reached once, on the mode menu.</summary>
+	public static Play OnModeMenu()
+	{
+		new Play();
+		PlayerPrefs.SetInt("firstPlay", 0);
+		PlayerPrefs.Save();
+		Play play = new Play(nextRun: true);
+		play.Do("tap play");
+		return play;
+	}
+
 	public string Output => output.ToString();
 
 	/// <summary>Carries out the commands and returns what they printed.</summary>

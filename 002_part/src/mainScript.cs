@@ -723,7 +723,7 @@ public partial class mainScript : MonoBehaviour
 							else if (buttonTag == "facebookshare")
 							{
 								UnityEngine.Application.CaptureScreenshot("../../../../screenshot.jpg");
-								screenshotName = "someScreenshot.png";
+								screenshotName = "screenshot.jpg";
 								screenshotPath = RuntimeServices.op_Addition("../../../../", screenshotName);
 								screenshotBytes = File.ReadAllBytes(screenshotPath);
 							}
