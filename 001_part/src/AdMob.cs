@@ -56,6 +56,10 @@ public class AdMob : MonoBehaviour {
 	
 	void Start () 
 	{
+		// Once RemoveBanner has stored hasAds 0, no banner is made and the loop below is not started.
+		if(PlayerPrefs.GetInt("hasAds", 1) == 0){
+			return;
+		}
 		ShowBanner();
 		
 		
@@ -105,8 +109,12 @@ public class AdMob : MonoBehaviour {
     //Make sure banner is always served (should always be)
     IEnumerator ShowLateAd() {
         // Start calls ShowBanner before starting this coroutine, so banner is set by the time this
-        // wait ends.
+        // wait ends. Once RemoveBanner has stored hasAds 0, the loop ends without showing it again.
         yield return new WaitForSeconds(5);
+        if (PlayerPrefs.GetInt("hasAds", 1) == 0)
+        {
+            yield break;
+        }
         DisplayBanner();
 
         if (banner.IsOnScreen == false)
@@ -123,8 +131,8 @@ public class AdMob : MonoBehaviour {
     }
 	
 	public void RemoveBanner(){
-        // A value of 0 is stored, but this class never reads it, and ShowBanner still creates a
-        // banner on the next Start.
+        // Start and ShowLateAd read the stored 0, so no banner is shown again, now or on a later
+        // start.
         PlayerPrefs.SetInt("hasAds", 0);
         PlayerPrefs.Save();
 		HideBanner();

@@ -43,16 +43,16 @@ public class RandomGameAd : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// k is always less than count, so each element is swapped only with an earlier one. The sprite
-	/// array gets the same swaps, so link i and sprite i stay paired. differentAdSprites must be at
-	/// least as long as the list.
+	/// k runs from 0 to count inclusive, so each element stays or swaps with an earlier one and every
+	/// order can come. The sprite array gets the same swaps, so link i and sprite i stay paired.
+	/// differentAdSprites must be at least as long as the list.
 	/// </summary>
 	void Shuffle(List<string> Lista)  {
 		var count = Lista.Count;
 		while (count > 1) {
 
 			count--;
-			var k = Random.Range(0, count);
+			var k = Random.Range(0, count + 1);
 			var value = Lista[k];
 
 
