@@ -358,17 +358,9 @@ namespace UnityEngine
 
 		public bool enabled = true;
 
-		public Material material
-		{
-			get => shared ??= new Material();
-			set => shared = value;
-		}
+		public Material material => shared ??= new Material();
 
-		public Material sharedMaterial
-		{
-			get => material;
-			set => material = value;
-		}
+		public Material sharedMaterial => material;
 	}
 
 	public class Material
@@ -388,8 +380,6 @@ namespace UnityEngine
 	public class Camera : Behaviour
 	{
 		public float orthographicSize = 5;
-
-		public bool orthographic = true;
 
 		public static Camera main => GameObject.FindGameObjectWithTag("MainCamera")?.GetComponent<Camera>();
 
@@ -595,8 +585,6 @@ namespace UnityEngine
 		}
 
 		public static implicit operator Vector3(Vector2 v) => new Vector3(v.x, v.y, 0);
-
-		public static implicit operator Vector2(Vector3 v) => new Vector2(v.x, v.y);
 	}
 
 	public struct Vector3
@@ -613,8 +601,6 @@ namespace UnityEngine
 		public static Vector3 operator +(Vector3 a, Vector3 b) => new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
 
 		public static Vector3 operator -(Vector3 a, Vector3 b) => new Vector3(a.x - b.x, a.y - b.y, a.z - b.z);
-
-		public static Vector3 operator *(Vector3 a, float d) => new Vector3(a.x * d, a.y * d, a.z * d);
 
 		public static Vector3 Scale(Vector3 a, Vector3 b) => new Vector3(a.x * b.x, a.y * b.y, a.z * b.z);
 
