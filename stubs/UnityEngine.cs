@@ -228,7 +228,7 @@ namespace UnityEngine
 	{
 		internal bool awoken, started;
 
-		internal bool live => enabled && gameObject.activeInHierarchy && gameObject.components.Contains(this);
+		internal bool live => enabled && gameObject.activeInHierarchy;
 
 		internal void Activate()
 		{
