@@ -142,7 +142,7 @@ namespace UnityEngine
 	public class GameObject : Object
 	{
 		internal readonly List<Component> components = new List<Component>();
-		bool active = true;
+		bool active = true, activating;
 
 		public string tag = "Untagged";
 
@@ -169,7 +169,14 @@ namespace UnityEngine
 			{
 				return;
 			}
+			// As in Unity, an object can't be turned off from its own OnEnable: the call is refused.
+			if (activating)
+			{
+				Host.Log("cannot deactivate " + name + " while it is being activated");
+				return;
+			}
 			active = value;
+			activating = value;
 			foreach (MonoBehaviour script in components.OfType<MonoBehaviour>().ToList())
 			{
 				if (!value)
@@ -181,6 +188,7 @@ namespace UnityEngine
 					script.Activate();
 				}
 			}
+			activating = false;
 		}
 
 		public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();

@@ -43,7 +43,7 @@ public class ComponentTests
 			Assert.Contains("active=False", play.Show("promo"));
 		}
 		game.SetScene2();
-		Assert.Contains("active=False", play.Show("promo"));
+		Assert.Contains("active=False", play.Do("wait 0.02", "show promo"));
 	}
 
 	[Theory]

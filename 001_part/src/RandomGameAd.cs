@@ -81,7 +81,8 @@ public class RandomGameAd : MonoBehaviour {
 	
 	void OnEnable(){
 	
-		// Once every promo has been opened, the pop-up turns itself off each time it is enabled.
+		// Once every promo has been opened, the pop-up turns itself off a frame after it is enabled:
+		// an object can't be turned off while it is being turned on.
 		if(currentGame > 0){
 	
 			gameObject.SetActive(true);
@@ -90,8 +91,16 @@ public class RandomGameAd : MonoBehaviour {
 		
 			StartCoroutine("DisableMe");
 		}else{
-			gameObject.SetActive(false);
+			StartCoroutine("DisableNextFrame");
 		}
+	}
+	
+	IEnumerator DisableNextFrame(){
+	
+		yield return null;
+		
+		gameObject.SetActive(false);
+	
 	}
 	
 	IEnumerator DisableMe(){
