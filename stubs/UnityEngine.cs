@@ -20,6 +20,7 @@ namespace UnityEngine
 		internal static readonly List<GameObject> objects = new List<GameObject>();
 		internal static readonly List<Coroutine> coroutines = new List<Coroutine>();
 		internal static readonly List<Invocation> invocations = new List<Invocation>();
+		internal static readonly List<string> screenshots = new List<string>();
 		internal static int frame;
 		internal static System.Random random = new System.Random();
 		internal static List<Touch> touches = new List<Touch>(), nextTouches = new List<Touch>();
@@ -48,6 +49,7 @@ namespace UnityEngine
 			objects.Clear();
 			coroutines.Clear();
 			invocations.Clear();
+			screenshots.Clear();
 			nextTouches.Clear();
 			nextKeysUp.Clear();
 			touches.Clear();
@@ -59,7 +61,7 @@ namespace UnityEngine
 			Resetting?.Invoke();
 		}
 
-		/// <summary>Runs one frame: input, Start and Update, invokes, then coroutines.</summary>
+		/// <summary>Runs one frame: input, Start and Update, invokes, coroutines, then the frame's screenshots.</summary>
 		public static void Frame()
 		{
 			frame++;
@@ -111,6 +113,8 @@ namespace UnityEngine
 				}
 			}
 			coroutines.RemoveAll(c => c.done);
+			screenshots.ForEach(path => File.WriteAllBytes(path, new byte[0]));
+			screenshots.Clear();
 		}
 
 		internal static MethodInfo Method(Type type, string name)
@@ -513,10 +517,11 @@ namespace UnityEngine
 
 		public static void Quit() => Host.Log("quit");
 
-		/// <summary>Nothing is drawn here, so the picture is a blank placeholder file.</summary>
+		/// <summary>Nothing is drawn here, so the picture is a blank placeholder file, written at the end of
+		/// the frame, as Unity writes it once the frame is drawn.</summary>
 		public static void CaptureScreenshot(string filename)
 		{
-			File.WriteAllBytes(filename, new byte[0]);
+			Host.screenshots.Add(filename);
 			Host.Log("screenshot " + filename);
 		}
 	}

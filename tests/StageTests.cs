@@ -155,7 +155,7 @@ public class StageTests
 	public void ShareReadsBackTheScreenshotItTook()
 	{
 		Play play = Final();
-		Assert.Equal("screenshot ../../../../screenshot.jpg\n", play.Do("tap facebookshare"));
+		Assert.Equal("screenshot ../../../../screenshot.jpg\n", play.Do("tap facebookshare", "wait 0.1"));
 	}
 
 	[Fact]

@@ -430,6 +430,14 @@ public partial class mainScript : MonoBehaviour {
 		GameObject.FindGameObjectWithTag("photo").GetComponent<Renderer>().enabled = true;
 	}
 	
+	public virtual IEnumerator ReadScreenshot(string screenshotPath) {
+		// The screenshot is written at the end of the frame or later, so it is read once it is there.
+		do {
+			yield return null;
+		} while (!System.IO.File.Exists(screenshotPath));
+		byte[] screenshotBytes = System.IO.File.ReadAllBytes(screenshotPath);
+	}
+	
 	public virtual IEnumerator MoveObject(Transform thisTransform , Vector3 startPos , Vector3 endPos , float time) {
 		var i = 0.0f;
 		// time must be positive. With zero the rate is infinite and the move snaps in one frame.

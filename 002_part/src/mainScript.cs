@@ -261,7 +261,6 @@ public partial class mainScript : MonoBehaviour
 		string buttonTag;
 		string screenshotName;
 		string screenshotPath;
-		byte[] screenshotBytes;
 		if (Input.touchCount > 0)
 		{
 			// The action fires on release, not on press, using the hit stored when the touch
@@ -725,7 +724,7 @@ public partial class mainScript : MonoBehaviour
 								UnityEngine.Application.CaptureScreenshot("../../../../screenshot.jpg");
 								screenshotName = "screenshot.jpg";
 								screenshotPath = RuntimeServices.op_Addition("../../../../", screenshotName);
-								screenshotBytes = File.ReadAllBytes(screenshotPath);
+								StartCoroutine(ReadScreenshot(screenshotPath));
 							}
 							else if (buttonTag == "photo")
 							{
