@@ -37,6 +37,7 @@ public partial class mainScript : MonoBehaviour {
 		// the camera jumps. Every scene change below uses the same cover, jump, then uncover
 		// order.
 		yield return new WaitForSeconds(1.1000000f);
+		currentScene = 3;
 		float y;
 		float a = y = (float) 3600;
 		Vector3 @as = Camera.main.transform.localPosition;
@@ -71,8 +72,7 @@ public partial class mainScript : MonoBehaviour {
 			GameObject.FindGameObjectWithTag("sombra").GetComponent<Renderer>().enabled = true;
 		}
 		
-		// These are the same pause flags that ResetRoupaPart sets. This step does not change
-		// currentScene.
+		// These are the same pause flags that ResetRoupaPart sets.
 		pause1 = false;
 		pause2 = false;
 		pause3 = true;

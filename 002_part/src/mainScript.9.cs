@@ -81,6 +81,7 @@ public partial class mainScript : MonoBehaviour
 		args20.Add("time", 1);
 		iTween.MoveTo(gameObject20, args20);
 		yield return new WaitForSeconds(1.1f);
+		currentScene = 3;
 		int cameraYBefore = 3600;
 		Vector3 cameraPosition = Camera.main.transform.localPosition;
 		cameraPosition.y = cameraYBefore;
