@@ -188,7 +188,7 @@ public class ComponentTests
 			Host.Frame();
 			scales.Add(button.localScale.x);
 		}
-		Assert.Equal(140, scales.Max(), 2);
+		Assert.Equal(150, scales.Max(), 2);
 		Assert.Equal(130, scales.Min(), 2);
 		Assert.Equal(130, scales.Last(), 2);
 		play.Do("tap button1", "wait 1.1");

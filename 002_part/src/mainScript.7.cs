@@ -260,7 +260,7 @@ public partial class mainScript : MonoBehaviour
         iTween.FadeTo(GameObject.FindGameObjectWithTag("mascara"), 1, 1);
         StartCoroutine(MoveObject(GameObject.FindGameObjectWithTag("esponja2").transform, new Vector3(0, (-160), (-3)), new Vector3((-160), (-200), (-3)), 0.5f));
         yield return new WaitForSeconds(0.5f);
-        StartCoroutine(MoveObject(GameObject.FindGameObjectWithTag("esponja2").transform, new Vector3((-160), (-240), (-3)), new Vector3(0, (-280), (-3)), 0.5f));
+        StartCoroutine(MoveObject(GameObject.FindGameObjectWithTag("esponja2").transform, new Vector3((-160), (-200), (-3)), new Vector3(0, (-240), (-3)), 0.5f));
         yield return new WaitForSeconds(0.5f);
         GameObject.FindGameObjectWithTag("esponja2").GetComponent<Renderer>().enabled = false;
         // An extra 0.5 s pause after the sponge hides, before button 5 can be used.

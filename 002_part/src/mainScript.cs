@@ -892,7 +892,7 @@ public partial class mainScript : MonoBehaviour
 		{
 			musicOn = true;
 			((scriptAnimation)GameObject.FindGameObjectWithTag("music").GetComponent(typeof(scriptAnimation))).SetFrame(5);
-			soundMenuMusic.volume = 0.1f;
+			soundMenuMusic.volume = 0.2f;
 		}
 	}
 

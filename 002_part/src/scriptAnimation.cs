@@ -93,9 +93,9 @@ public class scriptAnimation : MonoBehaviour
     {
 		if (isScaleAnimated == true)
 		{
-	   		 // The second tween waits 0.5 s and returns in 0.5 s, so each pulse fits within the 1
-	   		 // s repeat.
-	   		 iTween.ScaleTo(gameObject, new Hashtable { { "x", scaleXTo }, { "y", scaleYTo }, { "time" , 1 }, { "EaseType", "linear"} });
+	   		 // The first tween grows in 0.5 s and the second waits 0.5 s and returns in 0.5 s, so
+	   		 // each pulse fits within the 1 s repeat.
+	   		 iTween.ScaleTo(gameObject, new Hashtable { { "x", scaleXTo }, { "y", scaleYTo }, { "time" , .5f }, { "EaseType", "linear"} });
 	    	 iTween.ScaleTo(gameObject, new Hashtable { { "x", initialXscale }, { "y", initialYscale }, { "time" , .5f }, { "delay", .5f }, { "EaseType", "linear"} });
 		}
     }
