@@ -6,15 +6,15 @@ using System.Collections.Generic;
 
 public partial class mainScript : MonoBehaviour
 {
-	internal sealed partial class j : Boo.Lang.GenericGenerator<WaitForSeconds>
+	internal sealed class SetPepinoGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
 	{
 		internal mainScript script;
-		public j(mainScript self_) { script = self_; }
-		public override IEnumerator<WaitForSeconds> GetEnumerator() { return new mainScript.j.k(script); }
-		internal sealed partial class k : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+		public SetPepinoGenerator(mainScript self_) { script = self_; }
+		public override IEnumerator<WaitForSeconds> GetEnumerator() { return new mainScript.SetPepinoGenerator.Enumerator(script); }
+		internal sealed class Enumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
 		{
-			internal mainScript bk;
-			public k(mainScript self_) { bk = self_; }
+			internal mainScript script;
+			public Enumerator(mainScript self_) { script = self_; }
 
 			public override bool MoveNext()
 			{
@@ -26,28 +26,28 @@ public partial class mainScript : MonoBehaviour
 				// First step of the cucumber sequence: blocks button5 and stops its pulse so the
 				// step cannot be restarted while it runs.
 				default:
-					this.bk.comingFromPepino = true;
-					this.bk.canButton5 = false;
+					this.script.comingFromPepino = true;
+					this.script.canButton5 = false;
 					((scriptAnimation)UnityEngine.GameObject.FindGameObjectWithTag("button5").GetComponent(typeof(scriptAnimation))).isScaleAnimated = false;
-					this.bk.StartCoroutine(this.bk.MoveObject(UnityEngine.GameObject.FindGameObjectWithTag("pepinos").transform, new UnityEngine.Vector3(500f, -170f, -3f), new UnityEngine.Vector3(0f, -170f, -3f), 0.5f));
+					this.script.StartCoroutine(this.script.MoveObject(UnityEngine.GameObject.FindGameObjectWithTag("pepinos").transform, new UnityEngine.Vector3(500f, -170f, -3f), new UnityEngine.Vector3(0f, -170f, -3f), 0.5f));
 					// Waits 0.75 s so the 0.5 s cucumber slide is done before the clock appears.
 					return Yield(2, new WaitForSeconds(0.75f));
 				case 2:
-					this.bk.StartCoroutine(this.bk.PutClock());
+					this.script.StartCoroutine(this.script.PutClock());
 					// 3.85 s covers PutClock's own 0.75 s + 2.5 s waits plus about 0.6 s for the
 					// ring, before the clock and cucumbers leave.
 					return Yield(3, new WaitForSeconds(3.85f));
 				case 3:
 					UnityEngine.GameObject.FindGameObjectWithTag("olheira").GetComponent<Renderer>().enabled = false;
-					this.bk.StartCoroutine(this.bk.MoveObject(UnityEngine.GameObject.FindGameObjectWithTag("relogio").transform, new UnityEngine.Vector3(160f, 310f, -4f), new UnityEngine.Vector3(460f, 310f, -4f), 0.75f));
+					this.script.StartCoroutine(this.script.MoveObject(UnityEngine.GameObject.FindGameObjectWithTag("relogio").transform, new UnityEngine.Vector3(160f, 310f, -4f), new UnityEngine.Vector3(460f, 310f, -4f), 0.75f));
 					// Clock and cucumbers leave along the reverse of the paths they came in on, so
 					// a repeat of the step starts from the same off-screen spots.
-					this.bk.StartCoroutine(this.bk.MoveObject(UnityEngine.GameObject.FindGameObjectWithTag("pepinos").transform, new UnityEngine.Vector3(0f, -170f, -3f), new UnityEngine.Vector3(500f, -170f, -3f), 0.75f));
+					this.script.StartCoroutine(this.script.MoveObject(UnityEngine.GameObject.FindGameObjectWithTag("pepinos").transform, new UnityEngine.Vector3(0f, -170f, -3f), new UnityEngine.Vector3(500f, -170f, -3f), 0.75f));
 					// Unlocking button2 and entering shower mode is the hand-off to the next step;
 					// nothing else in this sequence re-enables input.
-					this.bk.canButton2 = true;
+					this.script.canButton2 = true;
 					((scriptAnimation)UnityEngine.GameObject.FindGameObjectWithTag("button2").GetComponent(typeof(scriptAnimation))).isScaleAnimated = true;
-					this.bk.isChuveiroMode = true;
+					this.script.isChuveiroMode = true;
 					YieldDefault(1);
 					return false;
 				case 1:
@@ -58,16 +58,16 @@ public partial class mainScript : MonoBehaviour
 	}
 
 	[Serializable]
-	internal sealed class l : Boo.Lang.GenericGenerator<WaitForSeconds>
+	internal sealed class PutClockGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
 	{
 		internal mainScript script;
-		public l(mainScript self_) { script = self_; }
-		public override IEnumerator<WaitForSeconds> GetEnumerator() { return new mainScript.l.m(script); }
+		public PutClockGenerator(mainScript self_) { script = self_; }
+		public override IEnumerator<WaitForSeconds> GetEnumerator() { return new mainScript.PutClockGenerator.Enumerator(script); }
 		[Serializable]
-		internal sealed class m : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+		internal sealed class Enumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
 		{
 			internal mainScript script;
-			public m(mainScript self_) { script = self_; }
+			public Enumerator(mainScript self_) { script = self_; }
 
 			public override bool MoveNext()
 			{
@@ -95,22 +95,22 @@ public partial class mainScript : MonoBehaviour
 	}
 
 	[Serializable]
-	internal sealed class n : Boo.Lang.GenericGenerator<WaitForSeconds>
+	internal sealed class SetBorbulhaGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
 	{
 		internal int numberBorbulha;
 
 		internal mainScript script;
 
-		public n(int number_borbulha, mainScript self_) { numberBorbulha = number_borbulha; script = self_; }
-		public override IEnumerator<WaitForSeconds> GetEnumerator() { return new mainScript.n.o(numberBorbulha, script); }
+		public SetBorbulhaGenerator(int number_borbulha, mainScript self_) { numberBorbulha = number_borbulha; script = self_; }
+		public override IEnumerator<WaitForSeconds> GetEnumerator() { return new mainScript.SetBorbulhaGenerator.Enumerator(numberBorbulha, script); }
 
 		[Serializable]
-		internal sealed class o : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+		internal sealed class Enumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
 		{
 			internal int borbulha;
 			internal int numberBorbulha;
 			internal mainScript script;
-			public o(int number_borbulha, mainScript self_) { numberBorbulha = number_borbulha; script = self_; }
+			public Enumerator(int number_borbulha, mainScript self_) { numberBorbulha = number_borbulha; script = self_; }
 
 			public override bool MoveNext()
 			{
@@ -247,16 +247,16 @@ public partial class mainScript : MonoBehaviour
 	}
 
 	[Serializable]
-	internal sealed class r : Boo.Lang.GenericGenerator<WaitForSeconds>
+	internal sealed class SetTirarNegrosGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
 	{
 		internal mainScript script;
-		public r(mainScript self_) { script = self_; }
-		public override IEnumerator<WaitForSeconds> GetEnumerator() { return new mainScript.r.s(script); }
+		public SetTirarNegrosGenerator(mainScript self_) { script = self_; }
+		public override IEnumerator<WaitForSeconds> GetEnumerator() { return new mainScript.SetTirarNegrosGenerator.Enumerator(script); }
 		[Serializable]
-		internal sealed class s : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+		internal sealed class Enumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
 		{
 			internal mainScript script;
-			public s(mainScript self_) { script = self_; }
+			public Enumerator(mainScript self_) { script = self_; }
 
 			public override bool MoveNext()
 			{
@@ -291,24 +291,24 @@ public partial class mainScript : MonoBehaviour
 	}
 
 	[Serializable]
-	internal sealed class t : Boo.Lang.GenericGenerator<WaitForSeconds>
+	internal sealed class SetPincaTirarGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
 	{
 		internal int numero;
 
 		internal mainScript script;
 
-		public t(int numero, mainScript self_) { this.numero = numero; script = self_; }
-		public override IEnumerator<WaitForSeconds> GetEnumerator() { return new mainScript.t.u(numero, script); }
+		public SetPincaTirarGenerator(int numero, mainScript self_) { this.numero = numero; script = self_; }
+		public override IEnumerator<WaitForSeconds> GetEnumerator() { return new mainScript.SetPincaTirarGenerator.Enumerator(numero, script); }
 
 		[Serializable]
-		internal sealed class u : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+		internal sealed class Enumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
 		{
 			internal int selected;
 
 			internal int numero;
 
 			internal mainScript script;
-			public u(int numero, mainScript self_) { this.numero = numero; script = self_; }
+			public Enumerator(int numero, mainScript self_) { this.numero = numero; script = self_; }
 
 			public override bool MoveNext()
 			{
@@ -391,16 +391,16 @@ public partial class mainScript : MonoBehaviour
 	}
 
 	[Serializable]
-	internal sealed class v : Boo.Lang.GenericGenerator<WaitForSeconds>
+	internal sealed class SetTonicoGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
 	{
 		internal mainScript script;
-		public v(mainScript self_) { script = self_; }
-		public override IEnumerator<WaitForSeconds> GetEnumerator() { return new mainScript.v.w(script); }
+		public SetTonicoGenerator(mainScript self_) { script = self_; }
+		public override IEnumerator<WaitForSeconds> GetEnumerator() { return new mainScript.SetTonicoGenerator.Enumerator(script); }
 		[Serializable]
-		internal sealed class w : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+		internal sealed class Enumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
 		{
 			internal mainScript script;
-			public w(mainScript self_) { script = self_; }
+			public Enumerator(mainScript self_) { script = self_; }
 
 			public override bool MoveNext()
 			{
@@ -494,18 +494,18 @@ public partial class mainScript : MonoBehaviour
 	}
 
 	[Serializable]
-	internal sealed partial class z : Boo.Lang.GenericGenerator<WaitForSeconds>
+	internal sealed class SetRetryGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
 	{
-		internal mainScript cc;
-		public z(mainScript self_) { cc = self_; }
-		public override IEnumerator<WaitForSeconds> GetEnumerator() { return new mainScript.z.aa(cc); }
+		internal mainScript script;
+		public SetRetryGenerator(mainScript self_) { script = self_; }
+		public override IEnumerator<WaitForSeconds> GetEnumerator() { return new mainScript.SetRetryGenerator.Enumerator(script); }
 		[Serializable]
-		internal sealed partial class aa : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+		internal sealed class Enumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
 		{
-			internal int cd;
-			internal Vector3 ce;
-			internal mainScript cf;
-			public aa(mainScript self_) { cf = self_; }
+			internal int cameraY;
+			internal Vector3 cameraPosition;
+			internal mainScript script;
+			public Enumerator(mainScript self_) { script = self_; }
 
 			public override bool MoveNext()
 			{
@@ -514,17 +514,17 @@ public partial class mainScript : MonoBehaviour
 				// Generator form of SetRetry: the camera jumps to the mode menu with no loading
 				// curtain, then the rate button slides in half a second later unless rated.
 				default:
-					this.cf.currentScene = 6;
-					this.cd = -2400;
-					this.ce = UnityEngine.Camera.main.transform.localPosition;
-					this.ce.y = this.cd;
-					UnityEngine.Camera.main.transform.localPosition = this.ce;
+					this.script.currentScene = 6;
+					this.cameraY = -2400;
+					this.cameraPosition = UnityEngine.Camera.main.transform.localPosition;
+					this.cameraPosition.y = this.cameraY;
+					UnityEngine.Camera.main.transform.localPosition = this.cameraPosition;
 					UnityEngine.GameObject.FindGameObjectWithTag("jessica").transform.localPosition = new UnityEngine.Vector3(170f, -222f, -1f);
 					return Yield(2, new WaitForSeconds(0.5f));
 				case 2:
 					if (UnityEngine.PlayerPrefs.GetInt("rated", 0) == 0)
 					{
-						this.cf.StartCoroutine(this.cf.MoveObject(UnityEngine.GameObject.FindGameObjectWithTag("buttonRATE").transform, new UnityEngine.Vector3(-600f, 70f, -2f), new UnityEngine.Vector3(0f, 70f, -2f), 0.5f));
+						this.script.StartCoroutine(this.script.MoveObject(UnityEngine.GameObject.FindGameObjectWithTag("buttonRATE").transform, new UnityEngine.Vector3(-600f, 70f, -2f), new UnityEngine.Vector3(0f, 70f, -2f), 0.5f));
 					}
 					YieldDefault(1);
 					return false;
