@@ -26,49 +26,44 @@ public partial class mainScript : MonoBehaviour {
 	}
 	
 	public virtual IEnumerator SetNext() {
-		bool eh = true;
 		ResetRoupaPart();
-		GameObject dx = GameObject.FindGameObjectWithTag("loading");
-		Hashtable dy = new Hashtable();
-		dy.Add("x", 0);
-		dy.Add("time", 1);
-		iTween.MoveTo(dx, dy);
+		GameObject coverPanel = GameObject.FindGameObjectWithTag("loading");
+		Hashtable coverArgs = new Hashtable();
+		coverArgs.Add("x", 0);
+		coverArgs.Add("time", 1);
+		iTween.MoveTo(coverPanel, coverArgs);
 		// The curtain tween takes 1 s, so waiting 1.1 s ensures it fully covers the screen before
 		// the camera jumps. Every scene change below uses the same cover, jump, then uncover
 		// order.
-		yield return new WaitForSeconds(1.1000000f);
+		yield return new WaitForSeconds(1.1f);
 		currentScene = 3;
-		float y;
-		float a = y = (float) 3600;
-		Vector3 @as = Camera.main.transform.localPosition;
-		float by;
-		@as.y = by = a;
-		Vector3 @do;
-		Camera.main.transform.localPosition = @do = @as;
+		Vector3 cameraPosition = Camera.main.transform.localPosition;
+		cameraPosition.y = 3600;
+		Camera.main.transform.localPosition = cameraPosition;
 		// Each makeup layer drawn in the makeup scene is carried into the dressing scene by
 		// enabling its counterpart there. ResetRoupaPart has just hidden all counterparts, so
 		// layers left off in makeup stay hidden.
-		if (GameObject.FindGameObjectWithTag("labio_face").GetComponent<Renderer>().enabled == eh) {
+		if (GameObject.FindGameObjectWithTag("labio_face").GetComponent<Renderer>().enabled) {
 			GameObject.FindGameObjectWithTag("labios").GetComponent<Renderer>().enabled = true;
 		}
 		
-		if (GameObject.FindGameObjectWithTag("lapis_face").GetComponent<Renderer>().enabled == eh) {
+		if (GameObject.FindGameObjectWithTag("lapis_face").GetComponent<Renderer>().enabled) {
 			GameObject.FindGameObjectWithTag("lapis").GetComponent<Renderer>().enabled = true;
 		}
 		
-		if (GameObject.FindGameObjectWithTag("olho_face").GetComponent<Renderer>().enabled == eh) {
+		if (GameObject.FindGameObjectWithTag("olho_face").GetComponent<Renderer>().enabled) {
 			GameObject.FindGameObjectWithTag("olho").GetComponent<Renderer>().enabled = true;
 		}
 		
-		if (GameObject.FindGameObjectWithTag("rimel_face").GetComponent<Renderer>().enabled == eh) {
+		if (GameObject.FindGameObjectWithTag("rimel_face").GetComponent<Renderer>().enabled) {
 			GameObject.FindGameObjectWithTag("rimel").GetComponent<Renderer>().enabled = true;
 		}
 		
-		if (GameObject.FindGameObjectWithTag("sobran_face").GetComponent<Renderer>().enabled == eh) {
+		if (GameObject.FindGameObjectWithTag("sobran_face").GetComponent<Renderer>().enabled) {
 			GameObject.FindGameObjectWithTag("sobrancelha").GetComponent<Renderer>().enabled = true;
 		}
 		
-		if (GameObject.FindGameObjectWithTag("sombra_face").GetComponent<Renderer>().enabled == eh) {
+		if (GameObject.FindGameObjectWithTag("sombra_face").GetComponent<Renderer>().enabled) {
 			GameObject.FindGameObjectWithTag("sombra").GetComponent<Renderer>().enabled = true;
 		}
 		
@@ -78,104 +73,99 @@ public partial class mainScript : MonoBehaviour {
 		pause3 = true;
 		// The short hold lets the camera move settle behind the curtain before it slides back out
 		// to x 700.
-		yield return new WaitForSeconds(0.1000000f);
-		GameObject ef = GameObject.FindGameObjectWithTag("loading");
-		Hashtable eg = new Hashtable();
-		eg.Add("x", 700);
-		eg.Add("time", 1);
-		iTween.MoveTo(ef, eg);
+		yield return new WaitForSeconds(0.1f);
+		GameObject uncoverPanel = GameObject.FindGameObjectWithTag("loading");
+		Hashtable uncoverArgs = new Hashtable();
+		uncoverArgs.Add("x", 700);
+		uncoverArgs.Add("time", 1);
+		iTween.MoveTo(uncoverPanel, uncoverArgs);
 	}
 	
 	public virtual void SetRoupasPanel(int numero) {
 		// Only 1 and 2 do anything. One panel slides on screen while the other slides off to x
 		// -550.
-		int a = numero;
-		if (a == 1) {
-			GameObject x = GameObject.FindGameObjectWithTag("painel9");
-			Hashtable y = new Hashtable();
-			y.Add("x", -100);
-			y.Add("time", 1);
-			iTween.MoveTo(x, y);
-			GameObject @as = GameObject.FindGameObjectWithTag("painel10");
-			Hashtable by = new Hashtable();
-			by.Add("x", -550);
-			by.Add("time", 1);
-			iTween.MoveTo(@as, by);
-		} else if (a == 2) {
-			GameObject @do = GameObject.FindGameObjectWithTag("painel9");
-			Hashtable dx = new Hashtable();
-			dx.Add("x", -550);
-			dx.Add("time", 1);
-			iTween.MoveTo(@do, dx);
-			GameObject dy = GameObject.FindGameObjectWithTag("painel10");
-			Hashtable dz = new Hashtable();
-			dz.Add("x", -110);
-			dz.Add("time", 1);
-			iTween.MoveTo(dy, dz);
+		if (numero == 1) {
+			GameObject panel9 = GameObject.FindGameObjectWithTag("painel9");
+			Hashtable panel9Args = new Hashtable();
+			panel9Args.Add("x", -100);
+			panel9Args.Add("time", 1);
+			iTween.MoveTo(panel9, panel9Args);
+			GameObject panel10 = GameObject.FindGameObjectWithTag("painel10");
+			Hashtable panel10Args = new Hashtable();
+			panel10Args.Add("x", -550);
+			panel10Args.Add("time", 1);
+			iTween.MoveTo(panel10, panel10Args);
+		} else if (numero == 2) {
+			GameObject panel9 = GameObject.FindGameObjectWithTag("painel9");
+			Hashtable panel9Args = new Hashtable();
+			panel9Args.Add("x", -550);
+			panel9Args.Add("time", 1);
+			iTween.MoveTo(panel9, panel9Args);
+			GameObject panel10 = GameObject.FindGameObjectWithTag("painel10");
+			Hashtable panel10Args = new Hashtable();
+			panel10Args.Add("x", -110);
+			panel10Args.Add("time", 1);
+			iTween.MoveTo(panel10, panel10Args);
 		}
 	}
 	
 	public virtual void SetFrente1() {
 		// Hairstyles wrap around within frames 0..17. For example, frame 17 plus 1 gives 18, which
 		// goes back to 0.
-		int a = ((scriptAnimation) GameObject.FindGameObjectWithTag("cabelos").GetComponent(typeof(scriptAnimation))).indexOfFrameToUse + 1;
-		if (a >= 18) {
+		int frame = ((scriptAnimation) GameObject.FindGameObjectWithTag("cabelos").GetComponent(typeof(scriptAnimation))).indexOfFrameToUse + 1;
+		if (frame >= 18) {
 			((scriptAnimation) GameObject.FindGameObjectWithTag("cabelos").GetComponent(typeof(scriptAnimation))).SetFrame(0);
 		} else {
-			((scriptAnimation) GameObject.FindGameObjectWithTag("cabelos").GetComponent(typeof(scriptAnimation))).SetFrame(a);
+			((scriptAnimation) GameObject.FindGameObjectWithTag("cabelos").GetComponent(typeof(scriptAnimation))).SetFrame(frame);
 		}
 	}
 	
 	public virtual void SetTras1() {
 		// Stepping back from frame 0 gives -1, which wraps to the last hairstyle, 17.
-		int a = ((scriptAnimation) GameObject.FindGameObjectWithTag("cabelos").GetComponent(typeof(scriptAnimation))).indexOfFrameToUse - 1;
-		if (a <= -1) {
+		int frame = ((scriptAnimation) GameObject.FindGameObjectWithTag("cabelos").GetComponent(typeof(scriptAnimation))).indexOfFrameToUse - 1;
+		if (frame <= -1) {
 			((scriptAnimation) GameObject.FindGameObjectWithTag("cabelos").GetComponent(typeof(scriptAnimation))).SetFrame(17);
 		} else {
-			((scriptAnimation) GameObject.FindGameObjectWithTag("cabelos").GetComponent(typeof(scriptAnimation))).SetFrame(a);
+			((scriptAnimation) GameObject.FindGameObjectWithTag("cabelos").GetComponent(typeof(scriptAnimation))).SetFrame(frame);
 		}
 	}
 	
 	public virtual void SetFrente2() {
 		// Outfits wrap around within frames 0..14, so 15 goes back to 0.
-		int a = ((scriptAnimation) GameObject.FindGameObjectWithTag("roupas").GetComponent(typeof(scriptAnimation))).indexOfFrameToUse + 1;
-		if (a >= 15) {
+		int frame = ((scriptAnimation) GameObject.FindGameObjectWithTag("roupas").GetComponent(typeof(scriptAnimation))).indexOfFrameToUse + 1;
+		if (frame >= 15) {
 			((scriptAnimation) GameObject.FindGameObjectWithTag("roupas").GetComponent(typeof(scriptAnimation))).SetFrame(0);
 		} else {
-			((scriptAnimation) GameObject.FindGameObjectWithTag("roupas").GetComponent(typeof(scriptAnimation))).SetFrame(a);
+			((scriptAnimation) GameObject.FindGameObjectWithTag("roupas").GetComponent(typeof(scriptAnimation))).SetFrame(frame);
 		}
 	}
 	
 	public virtual void SetTras2() {
 		// Stepping back from frame 0 wraps to the last outfit, 14.
-		int a = ((scriptAnimation) GameObject.FindGameObjectWithTag("roupas").GetComponent(typeof(scriptAnimation))).indexOfFrameToUse - 1;
-		if (a <= -1) {
+		int frame = ((scriptAnimation) GameObject.FindGameObjectWithTag("roupas").GetComponent(typeof(scriptAnimation))).indexOfFrameToUse - 1;
+		if (frame <= -1) {
 			((scriptAnimation) GameObject.FindGameObjectWithTag("roupas").GetComponent(typeof(scriptAnimation))).SetFrame(14);
 		} else {
-			((scriptAnimation) GameObject.FindGameObjectWithTag("roupas").GetComponent(typeof(scriptAnimation))).SetFrame(a);
+			((scriptAnimation) GameObject.FindGameObjectWithTag("roupas").GetComponent(typeof(scriptAnimation))).SetFrame(frame);
 		}
 	}
 	
 	public virtual IEnumerator SetFinal() {
-		GameObject dx = GameObject.FindGameObjectWithTag("loading");
-		Hashtable dy = new Hashtable();
-		dy.Add("x", 0);
-		dy.Add("time", 1);
-		iTween.MoveTo(dx, dy);
-		yield return new WaitForSeconds(1.1000000f);
+		GameObject coverPanel = GameObject.FindGameObjectWithTag("loading");
+		Hashtable coverArgs = new Hashtable();
+		coverArgs.Add("x", 0);
+		coverArgs.Add("time", 1);
+		iTween.MoveTo(coverPanel, coverArgs);
+		yield return new WaitForSeconds(1.1f);
 		// Each scene has its own camera height: 1200 spa (1), 2400 makeup (2), 3600 dressing (3),
 		// 4800 final (4) and -2400 retry (6).
 		currentScene = 4;
-		float y;
-		float a = y = (float) 4800;
-		Vector3 @as = Camera.main.transform.localPosition;
-		float by;
-		@as.y = by = a;
-		Vector3 @do;
-		Camera.main.transform.localPosition = @do = @as;
+		Vector3 cameraPosition = Camera.main.transform.localPosition;
+		cameraPosition.y = 4800;
+		Camera.main.transform.localPosition = cameraPosition;
 		// Reaching the final scene clears the first-play flag. Save writes it at once instead of
 		// waiting for application quit.
-		PlayerPrefs.SetInt("firstPlay", (int)0);
+		PlayerPrefs.SetInt("firstPlay", 0);
 		PlayerPrefs.Save();
 		pause1 = false;
 		pause2 = false;
@@ -183,86 +173,74 @@ public partial class mainScript : MonoBehaviour {
 		// them.
 		pause3 = false;
 		GameObject.FindGameObjectWithTag("jessica").transform.localPosition = new Vector3(4, 1150, -1);
-		yield return new WaitForSeconds(0.1000000f);
-		GameObject ef = GameObject.FindGameObjectWithTag("loading");
-		Hashtable eg = new Hashtable();
-		eg.Add("x", 700);
-		eg.Add("time", 1);
-		iTween.MoveTo(ef, eg);
+		yield return new WaitForSeconds(0.1f);
+		GameObject uncoverPanel = GameObject.FindGameObjectWithTag("loading");
+		Hashtable uncoverArgs = new Hashtable();
+		uncoverArgs.Add("x", 700);
+		uncoverArgs.Add("time", 1);
+		iTween.MoveTo(uncoverPanel, uncoverArgs);
 	}
 	
 	public virtual IEnumerator PlaySpa() {
 		ResetSpaPart();
-		GameObject dx = GameObject.FindGameObjectWithTag("loading");
-		Hashtable dy = new Hashtable();
-		dy.Add("x", 0);
-		dy.Add("time", 1);
-		iTween.MoveTo(dx, dy);
-		yield return new WaitForSeconds(1.1000000f);
+		GameObject coverPanel = GameObject.FindGameObjectWithTag("loading");
+		Hashtable coverArgs = new Hashtable();
+		coverArgs.Add("x", 0);
+		coverArgs.Add("time", 1);
+		iTween.MoveTo(coverPanel, coverArgs);
+		yield return new WaitForSeconds(1.1f);
 		currentScene = 1;
-		float y;
-		float a = y = (float) 1200;
-		Vector3 @as = Camera.main.transform.localPosition;
-		float by;
-		@as.y = by = a;
-		Vector3 @do;
-		Camera.main.transform.localPosition = @do = @as;
-		yield return new WaitForSeconds(0.1000000f);
-		GameObject ef = GameObject.FindGameObjectWithTag("loading");
-		Hashtable eg = new Hashtable();
-		eg.Add("x", 700);
-		eg.Add("time", 1);
-		iTween.MoveTo(ef, eg);
+		Vector3 cameraPosition = Camera.main.transform.localPosition;
+		cameraPosition.y = 1200;
+		Camera.main.transform.localPosition = cameraPosition;
+		yield return new WaitForSeconds(0.1f);
+		GameObject uncoverPanel = GameObject.FindGameObjectWithTag("loading");
+		Hashtable uncoverArgs = new Hashtable();
+		uncoverArgs.Add("x", 700);
+		uncoverArgs.Add("time", 1);
+		iTween.MoveTo(uncoverPanel, uncoverArgs);
 	}
 	
 	public virtual IEnumerator PlayMaqui() {		
 		// The reset runs before the curtain closes, so panels and layers are already back at their
 		// start state when the scene is revealed.
 		ResetMaquiPart();
-		GameObject dx = GameObject.FindGameObjectWithTag("loading");
-		Hashtable dy = new Hashtable();
-		dy.Add("x", 0);
-		dy.Add("time", 1);
-		iTween.MoveTo(dx, dy);
-		yield return new WaitForSeconds(1.1000000f);
+		GameObject coverPanel = GameObject.FindGameObjectWithTag("loading");
+		Hashtable coverArgs = new Hashtable();
+		coverArgs.Add("x", 0);
+		coverArgs.Add("time", 1);
+		iTween.MoveTo(coverPanel, coverArgs);
+		yield return new WaitForSeconds(1.1f);
 		currentScene = 2;
-		float y;
-		float a = y = (float) 2400;
-		Vector3 @as = Camera.main.transform.localPosition;
-		float by;
-		@as.y = by = a;
-		Vector3 @do;
-		Camera.main.transform.localPosition = @do = @as;
-		yield return new WaitForSeconds(0.1000000f);
-		GameObject ef = GameObject.FindGameObjectWithTag("loading");
-		Hashtable eg = new Hashtable();
-		eg.Add("x", 700);
-		eg.Add("time", 1);
-		iTween.MoveTo(ef, eg);
+		Vector3 cameraPosition = Camera.main.transform.localPosition;
+		cameraPosition.y = 2400;
+		Camera.main.transform.localPosition = cameraPosition;
+		yield return new WaitForSeconds(0.1f);
+		GameObject uncoverPanel = GameObject.FindGameObjectWithTag("loading");
+		Hashtable uncoverArgs = new Hashtable();
+		uncoverArgs.Add("x", 700);
+		uncoverArgs.Add("time", 1);
+		iTween.MoveTo(uncoverPanel, uncoverArgs);
 	}
 	
 	public virtual IEnumerator PlayRoupa() {
 		ResetRoupaPart();
-		GameObject dx = GameObject.FindGameObjectWithTag("loading");
-		Hashtable dy = new Hashtable();
-		dy.Add("x", 0);
-		dy.Add("time", 1);
-		iTween.MoveTo(dx, dy);
-		yield return new WaitForSeconds(1.1000000f);
+		GameObject coverPanel = GameObject.FindGameObjectWithTag("loading");
+		Hashtable coverArgs = new Hashtable();
+		coverArgs.Add("x", 0);
+		coverArgs.Add("time", 1);
+		iTween.MoveTo(coverPanel, coverArgs);
+		yield return new WaitForSeconds(1.1f);
 		currentScene = 3;
-		float y;
-		float a = y = (float) 3600;
-		Vector3 @as = Camera.main.transform.localPosition;
-		float by;
-		@as.y = by = a;
-		Vector3 @do;
-		Camera.main.transform.localPosition = @do = @as;
-		yield return new WaitForSeconds(0.1000000f);
-		GameObject ef = GameObject.FindGameObjectWithTag("loading");
-		Hashtable eg = new Hashtable();
-		eg.Add("x", 700);
-		eg.Add("time", 1);
-		iTween.MoveTo(ef, eg);
+		Vector3 cameraPosition = Camera.main.transform.localPosition;
+		cameraPosition.y = 3600;
+		Camera.main.transform.localPosition = cameraPosition;
+		yield return new WaitForSeconds(0.1f);
+		GameObject uncoverPanel = GameObject.FindGameObjectWithTag("loading");
+		Hashtable uncoverArgs = new Hashtable();
+		uncoverArgs.Add("x", 700);
+		uncoverArgs.Add("time", 1);
+		iTween.MoveTo(uncoverPanel, uncoverArgs);
 	}
 	
 	/// <summary>
@@ -273,70 +251,30 @@ public partial class mainScript : MonoBehaviour {
 		pause1 = false;
 		pause2 = true;
 		pause3 = false;
-		float a = (float) 530;
-		Vector3 x = GameObject.FindGameObjectWithTag("panel1").transform.localPosition;
-		float y;
-		float @as;
-		x.x = y = @as = a;
-		Vector3 by;
-		Vector3 @do;
-		GameObject.FindGameObjectWithTag("panel1").transform.localPosition = by = @do = x;
-		float dx;
-		dx = @as = (float) 530;
-		Vector3 dy = GameObject.FindGameObjectWithTag("panel2").transform.localPosition;
-		float dz;
-		dy.x = dz = @as = dx;
-		Vector3 ea;
-		Vector3 eb;
-		GameObject.FindGameObjectWithTag("panel2").transform.localPosition = ea = eb = dy;
-		float ec;
-		ec = @as = (float) 530;
-		Vector3 ed = GameObject.FindGameObjectWithTag("panel3").transform.localPosition;
-		float ee;
-		ed.x = ee = @as = ec;
-		Vector3 ef;
-		Vector3 eg;
-		GameObject.FindGameObjectWithTag("panel3").transform.localPosition = ef = eg = ed;
-		float eh;
-		eh = @as = (float) 530;
-		Vector3 ei = GameObject.FindGameObjectWithTag("panel4").transform.localPosition;
-		float ej;
-		ei.x = ej = @as = eh;
-		Vector3 ek;
-		Vector3 el;
-		GameObject.FindGameObjectWithTag("panel4").transform.localPosition = ek = el = ei;
-		float em;
-		em = @as = (float) 530;
-		Vector3 en = GameObject.FindGameObjectWithTag("panel5").transform.localPosition;
-		float eo;
-		en.x = eo = @as = em;
-		Vector3 ep;
-		Vector3 eq;
-		GameObject.FindGameObjectWithTag("panel5").transform.localPosition = ep = eq = en;
-		float er;
-		er = @as = (float) 530;
-		Vector3 es = GameObject.FindGameObjectWithTag("panel6").transform.localPosition;
-		float et;
-		es.x = et = @as = er;
-		Vector3 eu;
-		Vector3 ev;
-		GameObject.FindGameObjectWithTag("panel6").transform.localPosition = eu = ev = es;
-		float ew;
-		ew = @as = (float) 530;
-		Vector3 ex = GameObject.FindGameObjectWithTag("panel7").transform.localPosition;
-		float ey;
-		ex.x = ey = @as = ew;
-		Vector3 ez;
-		Vector3 fa;
-		GameObject.FindGameObjectWithTag("panel7").transform.localPosition = ez = fa = ex;
-		float fb;
-		fb = @as = (float) 530;
-		Vector3 fc = GameObject.FindGameObjectWithTag("panel8").transform.localPosition;
-		float fd;
-		fc.x = fd = @as = fb;
-		Vector3 fe;
-		Vector3 ff;
-		GameObject.FindGameObjectWithTag("panel8").transform.localPosition = fe = ff = fc;
+		Vector3 panel1Position = GameObject.FindGameObjectWithTag("panel1").transform.localPosition;
+		panel1Position.x = 530;
+		GameObject.FindGameObjectWithTag("panel1").transform.localPosition = panel1Position;
+		Vector3 panel2Position = GameObject.FindGameObjectWithTag("panel2").transform.localPosition;
+		panel2Position.x = 530;
+		GameObject.FindGameObjectWithTag("panel2").transform.localPosition = panel2Position;
+		Vector3 panel3Position = GameObject.FindGameObjectWithTag("panel3").transform.localPosition;
+		panel3Position.x = 530;
+		GameObject.FindGameObjectWithTag("panel3").transform.localPosition = panel3Position;
+		Vector3 panel4Position = GameObject.FindGameObjectWithTag("panel4").transform.localPosition;
+		panel4Position.x = 530;
+		GameObject.FindGameObjectWithTag("panel4").transform.localPosition = panel4Position;
+		Vector3 panel5Position = GameObject.FindGameObjectWithTag("panel5").transform.localPosition;
+		panel5Position.x = 530;
+		GameObject.FindGameObjectWithTag("panel5").transform.localPosition = panel5Position;
+		Vector3 panel6Position = GameObject.FindGameObjectWithTag("panel6").transform.localPosition;
+		panel6Position.x = 530;
+		GameObject.FindGameObjectWithTag("panel6").transform.localPosition = panel6Position;
+		Vector3 panel7Position = GameObject.FindGameObjectWithTag("panel7").transform.localPosition;
+		panel7Position.x = 530;
+		GameObject.FindGameObjectWithTag("panel7").transform.localPosition = panel7Position;
+		Vector3 panel8Position = GameObject.FindGameObjectWithTag("panel8").transform.localPosition;
+		panel8Position.x = 530;
+		GameObject.FindGameObjectWithTag("panel8").transform.localPosition = panel8Position;
 		GameObject.FindGameObjectWithTag("blush_face").GetComponent<Renderer>().enabled = false;
 		GameObject.FindGameObjectWithTag("facebase1").GetComponent<Renderer>().enabled = false;
 		GameObject.FindGameObjectWithTag("facebase2").GetComponent<Renderer>().enabled = false;
@@ -356,22 +294,12 @@ public partial class mainScript : MonoBehaviour {
 		pause1 = false;
 		pause2 = false;
 		pause3 = true;
-		float a = (float) -550;
-		Vector3 x = GameObject.FindGameObjectWithTag("painel9").transform.localPosition;
-		float y;
-		float @as;
-		x.x = y = @as = a;
-		Vector3 by;
-		Vector3 @do;
-		GameObject.FindGameObjectWithTag("painel9").transform.localPosition = by = @do = x;
-		float dx;
-		dx = @as = (float) -550;
-		Vector3 dy = GameObject.FindGameObjectWithTag("painel10").transform.localPosition;
-		float dz;
-		dy.x = dz = @as = dx;
-		Vector3 ea;
-		Vector3 eb;
-		GameObject.FindGameObjectWithTag("painel10").transform.localPosition = ea = eb = dy;
+		Vector3 painel9Position = GameObject.FindGameObjectWithTag("painel9").transform.localPosition;
+		painel9Position.x = -550;
+		GameObject.FindGameObjectWithTag("painel9").transform.localPosition = painel9Position;
+		Vector3 painel10Position = GameObject.FindGameObjectWithTag("painel10").transform.localPosition;
+		painel10Position.x = -550;
+		GameObject.FindGameObjectWithTag("painel10").transform.localPosition = painel10Position;
 		GameObject.FindGameObjectWithTag("labios").GetComponent<Renderer>().enabled = false;
 		GameObject.FindGameObjectWithTag("lapis").GetComponent<Renderer>().enabled = false;
 		GameObject.FindGameObjectWithTag("olho").GetComponent<Renderer>().enabled = false;
@@ -385,13 +313,9 @@ public partial class mainScript : MonoBehaviour {
 	public virtual IEnumerator SetRetry() {
 		// Unlike the other scene changes, this jump has no loading curtain.
 		currentScene = 6;
-		float y;
-		float a = y = (float) -2400;
-		Vector3 @as = Camera.main.transform.localPosition;
-		float by;
-		@as.y = by = a;
-		Vector3 @do;
-		Camera.main.transform.localPosition = @do = @as;
+		Vector3 cameraPosition = Camera.main.transform.localPosition;
+		cameraPosition.y = -2400;
+		Camera.main.transform.localPosition = cameraPosition;
 		GameObject.FindGameObjectWithTag("jessica").transform.localPosition = new Vector3(170, -222, -1);
 		yield return new WaitForSeconds(0.5f);
 		// GetInt returns 0 when the "rated" key is absent, so the rate button slides in until
@@ -405,12 +329,12 @@ public partial class mainScript : MonoBehaviour {
 		isExitShow = true;
 		// x 0 is the on-screen position of the exit prompt, and x -650 is its hidden position in
 		// SetOutExit.
-		iTween.MoveTo(GameObject.FindGameObjectWithTag("exit"), new Vector3(0, (float) 10, (float) -4), (float) 1);
+		iTween.MoveTo(GameObject.FindGameObjectWithTag("exit"), new Vector3(0, 10, -4), 1);
 	}
 	
 	public virtual void SetOutExit() {
 		isExitShow = false;
-		iTween.MoveTo(GameObject.FindGameObjectWithTag("exit"), new Vector3((float)-650,(float) 10, (float) -4), (float) 1);
+		iTween.MoveTo(GameObject.FindGameObjectWithTag("exit"), new Vector3(-650, 10, -4), 1);
 	}
 	
 	public virtual IEnumerator TakePhoto() {
