@@ -171,9 +171,8 @@ public partial class mainScript : MonoBehaviour {
 
 		// The mask and the soap and cream layers are cleared by setting alpha to 0, not by
 		// disabling the renderer. This lets the tweens fade them back in later.
-		int msk1 = 0;
 		Color mascara = GameObject.FindGameObjectWithTag("mascara").GetComponent<Renderer>().material.color;
-		mascara.a = msk1;
+		mascara.a = 0;
 		GameObject.FindGameObjectWithTag("mascara").GetComponent<Renderer>().material.color = mascara;
 
 		GameObject.FindGameObjectWithTag("mugridade").GetComponent<Renderer>().enabled = true;
@@ -181,54 +180,44 @@ public partial class mainScript : MonoBehaviour {
 		GameObject.FindGameObjectWithTag("pinca").GetComponent<Renderer>().enabled = false;
 		GameObject.FindGameObjectWithTag("pontos").GetComponent<Renderer>().enabled = true;
 
-		int sbr1 = 0;
 		Color sabao1 = GameObject.FindGameObjectWithTag("sabao1").GetComponent<Renderer>().material.color;
-		sabao1.a = sbr1;
+		sabao1.a = 0;
 		GameObject.FindGameObjectWithTag("sabao1").GetComponent<Renderer>().material.color = sabao1;
 
-		int sbr2 = 0;
 		Color sabao2 = GameObject.FindGameObjectWithTag("sabao2").GetComponent<Renderer>().material.color;
-		sabao2.a = sbr2;
+		sabao2.a = 0;
 		GameObject.FindGameObjectWithTag("sabao2").GetComponent<Renderer>().material.color = sabao2;
 
-		int sbr3 = 0;
 		Color sabao3 = GameObject.FindGameObjectWithTag("sabao3").GetComponent<Renderer>().material.color;
-		sabao3.a = sbr3;
+		sabao3.a = 0;
 		GameObject.FindGameObjectWithTag("sabao3").GetComponent<Renderer>().material.color = sabao3;
 
-		int sbr4 = 0;
 		Color sabao4 = GameObject.FindGameObjectWithTag("sabao4").GetComponent<Renderer>().material.color;
-		sabao4.a = sbr4;
+		sabao4.a = 0;
 		GameObject.FindGameObjectWithTag("sabao4").GetComponent<Renderer>().material.color = sabao4;
 
-		int sbr5 = 0;
 		Color sabao5 = GameObject.FindGameObjectWithTag("sabao5").GetComponent<Renderer>().material.color;
-		sabao5.a = sbr5;
+		sabao5.a = 0;
 		GameObject.FindGameObjectWithTag("sabao5").GetComponent<Renderer>().material.color = sabao5;
 
-		int crb1 = 0;
 		Color cremebor1 = GameObject.FindGameObjectWithTag("cremebor1").GetComponent<Renderer>().material.color;
-		cremebor1.a = crb1;
+		cremebor1.a = 0;
 		GameObject.FindGameObjectWithTag("cremebor1").GetComponent<Renderer>().material.color = cremebor1;
 
-		int crb2 = 0;
 		Color cremebor2 = GameObject.FindGameObjectWithTag("cremebor2").GetComponent<Renderer>().material.color;
-		cremebor2.a = crb2;
+		cremebor2.a = 0;
 		GameObject.FindGameObjectWithTag("cremebor2").GetComponent<Renderer>().material.color = cremebor2;
 
-		int crb3 = 0;
 		Color cremebor3 = GameObject.FindGameObjectWithTag("cremebor3").GetComponent<Renderer>().material.color;
-		cremebor3.a = crb3;
+		cremebor3.a = 0;
 		GameObject.FindGameObjectWithTag("cremebor3").GetComponent<Renderer>().material.color = cremebor3;
 
-		int crb4 = 0;
 		Color cremebor4 = GameObject.FindGameObjectWithTag("cremebor4").GetComponent<Renderer>().material.color;
-		cremebor4.a = crb4;
+		cremebor4.a = 0;
 		GameObject.FindGameObjectWithTag("cremebor4").GetComponent<Renderer>().material.color = cremebor4;
 
-		int crb5 = 0;
 		Color cremebor5 = GameObject.FindGameObjectWithTag("cremebor5").GetComponent<Renderer>().material.color;
-		cremebor5.a = crb5;
+		cremebor5.a = 0;
 		GameObject.FindGameObjectWithTag("cremebor5").GetComponent<Renderer>().material.color = cremebor5;
 
 		GameObject.FindGameObjectWithTag("sobra1").GetComponent<Renderer>().enabled = true;

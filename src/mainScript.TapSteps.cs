@@ -185,17 +185,13 @@ public partial class mainScript : MonoBehaviour
         GameObject.FindGameObjectWithTag("agua").GetComponent<Renderer>().enabled = false;
         // Only y is restored, to the shower's start height of 220, so the next rinse starts from
         // the same place. x and z keep whatever the move left.
-        int _temp2 = 220;
-        Vector3 _temp3 = GameObject.FindGameObjectWithTag("chuveiro").transform.localPosition;
-        float _temp4 = _temp2;
-        _temp3.y = _temp4;
-        GameObject.FindGameObjectWithTag("chuveiro").transform.localPosition = _temp3;
+        Vector3 chuveiroPosition = GameObject.FindGameObjectWithTag("chuveiro").transform.localPosition;
+        chuveiroPosition.y = 220;
+        GameObject.FindGameObjectWithTag("chuveiro").transform.localPosition = chuveiroPosition;
         // Restores the foam to its start height of -40, matching the start of its move above.
-        int _temp5 = -40;
-        Vector3 _temp6 = GameObject.FindGameObjectWithTag("chuveiro_espuma").transform.localPosition;
-        float _temp7 = _temp5;
-        _temp6.y = _temp7;
-        GameObject.FindGameObjectWithTag("chuveiro_espuma").transform.localPosition = _temp6;
+        Vector3 espumaPosition = GameObject.FindGameObjectWithTag("chuveiro_espuma").transform.localPosition;
+        espumaPosition.y = -40;
+        GameObject.FindGameObjectWithTag("chuveiro_espuma").transform.localPosition = espumaPosition;
         GameObject.FindGameObjectWithTag("girleyes").GetComponent<Renderer>().enabled = false;
         // Droplets fade in and slide 15 units down. The towel step fades them out again.
         iTween.FadeTo(GameObject.FindGameObjectWithTag("gotinhas"), 1, 1);
