@@ -50,9 +50,8 @@ public partial class mainScript : MonoBehaviour
 		ResetMaquiPart();
 		yield return new WaitForSeconds(1.1f);
 		currentScene = 2;
-		int cameraYBefore = 2400;
 		Vector3 cameraPosition = Camera.main.transform.localPosition;
-		cameraPosition.y = cameraYBefore;
+		cameraPosition.y = 2400;
 		Camera.main.transform.localPosition = cameraPosition;
 		// Only the flag for the stage being entered is set to true.
 		pause1 = false;
@@ -82,9 +81,8 @@ public partial class mainScript : MonoBehaviour
 		iTween.MoveTo(gameObject20, args20);
 		yield return new WaitForSeconds(1.1f);
 		currentScene = 3;
-		int cameraYBefore = 3600;
 		Vector3 cameraPosition = Camera.main.transform.localPosition;
-		cameraPosition.y = cameraYBefore;
+		cameraPosition.y = 3600;
 		Camera.main.transform.localPosition = cameraPosition;
 		// A layer is only turned on when its face version is visible, and none is turned off here,
 		// so clearing them is left to ResetRoupaPart, which runs earlier.
@@ -120,9 +118,8 @@ public partial class mainScript : MonoBehaviour
 		iTween.MoveTo(gameObject30, args30);
 		yield return new WaitForSeconds(1.1f);
 		currentScene = 1;
-		int cameraYBefore = 1200;
 		Vector3 cameraPosition = Camera.main.transform.localPosition;
-		cameraPosition.y = cameraYBefore;
+		cameraPosition.y = 1200;
 		Camera.main.transform.localPosition = cameraPosition;
 		yield return new WaitForSeconds(0.1f);
 		GameObject gameObject31 = GameObject.FindGameObjectWithTag("loading");
@@ -147,9 +144,8 @@ public partial class mainScript : MonoBehaviour
 		iTween.MoveTo(gameObject32, args32);
 		yield return new WaitForSeconds(1.1f);
 		currentScene = 2;
-		int cameraYBefore = 2400;
 		Vector3 cameraPosition = Camera.main.transform.localPosition;
-		cameraPosition.y = cameraYBefore;
+		cameraPosition.y = 2400;
 		Camera.main.transform.localPosition = cameraPosition;
 		yield return new WaitForSeconds(0.1f);
 		GameObject gameObject15 = GameObject.FindGameObjectWithTag("loading");
@@ -174,9 +170,8 @@ public partial class mainScript : MonoBehaviour
 		iTween.MoveTo(gameObject33, args33);
 		yield return new WaitForSeconds(1.1f);
 		currentScene = 3;
-		int cameraYBefore = 3600;
 		Vector3 cameraPosition = Camera.main.transform.localPosition;
-		cameraPosition.y = cameraYBefore;
+		cameraPosition.y = 3600;
 		Camera.main.transform.localPosition = cameraPosition;
 		yield return new WaitForSeconds(0.1f);
 		GameObject gameObject16 = GameObject.FindGameObjectWithTag("loading");
@@ -193,9 +188,8 @@ public partial class mainScript : MonoBehaviour
 	IEnumerator canButton25CO ()
 	{
 		currentScene = 6;
-		int cameraYBefore = -2400;
 		Vector3 cameraPosition = Camera.main.transform.localPosition;
-		cameraPosition.y = cameraYBefore;
+		cameraPosition.y = -2400;
 		Camera.main.transform.localPosition = cameraPosition;
 		GameObject.FindGameObjectWithTag("jessica").transform.localPosition = new Vector3(170, -222, -1);
 		yield return new WaitForSeconds(0.5f);

@@ -233,13 +233,11 @@ public partial class mainScript : MonoBehaviour
 		{
 			SetRoupasPanel(1);
 		}
-		Vector3 touchPoint;
 		Ray ray;
 		if (Input.touchCount > 0)
 		{
 			if (Input.GetTouch(0).phase == TouchPhase.Began)
 			{
-				touchPoint = default(Vector3);
 				ray = Camera.main.ScreenPointToRay(Input.GetTouch(0).position);
 				// Only a touch that begins on a collider within 300 units of the main camera is
 				// stored in hit; the release branch below acts on whatever hit holds, so the
@@ -723,7 +721,7 @@ public partial class mainScript : MonoBehaviour
 							{
 								UnityEngine.Application.CaptureScreenshot("../../../../screenshot.jpg");
 								screenshotName = "screenshot.jpg";
-								screenshotPath = RuntimeServices.op_Addition("../../../../", screenshotName);
+								screenshotPath = "../../../../" + screenshotName;
 								StartCoroutine(ReadScreenshot(screenshotPath));
 							}
 							else if (buttonTag == "photo")
@@ -898,9 +896,7 @@ public partial class mainScript : MonoBehaviour
 
 	public virtual void ToPlayScene()
 	{
-		int spaY;
 		Vector3 spaPosition;
-		int menuY;
 		Vector3 menuPosition;
 		// firstPlay defaults to 1, so a fresh install goes straight to the spa at camera y 1200 as
 		// scene 1. Later runs skip to the mode menu at y -2400 as scene 6. Whatever clears this
@@ -911,24 +907,18 @@ public partial class mainScript : MonoBehaviour
 			// already shows the start of the treatment.
 			ResetSpaPart();
 			currentScene = 1;
-			spaY = 1200;
 			spaPosition = Camera.main.transform.localPosition;
-			float assignedSpaY;
-			spaPosition.y = assignedSpaY = spaY;
-			Vector3 assignedSpaPosition;
-			Camera.main.transform.localPosition = assignedSpaPosition = spaPosition;
+			spaPosition.y = 1200;
+			Camera.main.transform.localPosition = spaPosition;
 			// pause1 marks which scene the pause screen should return to when resumed.
 			pause1 = true;
 		}
 		else
 		{
 			currentScene = 6;
-			menuY = -2400;
 			menuPosition = Camera.main.transform.localPosition;
-			float assignedMenuY;
-			menuPosition.y = assignedMenuY = menuY;
-			Vector3 assignedMenuPosition;
-			Camera.main.transform.localPosition = assignedMenuPosition = menuPosition;
+			menuPosition.y = -2400;
+			Camera.main.transform.localPosition = menuPosition;
 		}
 	}
 

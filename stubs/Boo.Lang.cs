@@ -1,5 +1,6 @@
 // Stand-in for the pieces of the Boo runtime (Boo.Lang, Boo.Lang.Runtime) that the game's scripts, compiled
-// from Boo, still use: Hash, the generator base classes and two runtime operators. Written from their callers.
+// from Boo, still use: Hash, the generator base classes and the runtime's equality operator. Written from their
+// callers.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -52,7 +53,5 @@ namespace Boo.Lang.Runtime
 	public static class RuntimeServices
 	{
 		public static bool EqualityOperator(object lhs, object rhs) => Equals(lhs, rhs);
-
-		public static string op_Addition(string lhs, string rhs) => lhs + rhs;
 	}
 }
