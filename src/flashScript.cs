@@ -19,9 +19,9 @@ public class flashScript : MonoBehaviour
 
 		// The integer overload excludes the maximum, so x ranges from -216 to 215.
 		float x_pos = Random.Range(-216, 216);
-		float z_pos = Random.Range(-421, 210);
+		float y_pos = Random.Range(-421, 210);
 
-		transform.localPosition = new Vector3(x_pos, z_pos, -0.2f);
+		transform.localPosition = new Vector3(x_pos, y_pos, -0.2f);
 
 		iTween.FadeTo(gameObject, 1f, 0.1f);
 		// The fade-out is delayed 0.1 seconds so it starts only after the 0.1-second fade-in

@@ -11,7 +11,7 @@ public partial class mainScript : MonoBehaviour {
 					soundEsponja.Play();
 					
 					// Clearing isSabaoMode first makes any tap during this stroke animation fall
-					// through the outer check, so only one area animates at a time. Line 133 turns
+					// through the outer check, so only one area animates at a time. The final check turns
 					// it back on unless all five areas are done.
 					isSabaoMode = false;
 					// The sponge is hidden between strokes and shown only for the duration of one

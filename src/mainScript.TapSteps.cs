@@ -5,17 +5,17 @@ using UnityEngine;
 public partial class mainScript : MonoBehaviour
 {
     /// <summary>
-    /// Soaps one of five face spots per tap; tapCount picks the spot (1 to 5), and any other value
+    /// Soaps one of five face spots per tap; number_face picks the spot (1 to 5), and any other value
     /// or an already-soaped spot changes nothing. The next tool unlocks only once all five spots
     /// are soaped.
     /// </summary>
-    public virtual IEnumerator TapDetergente(int tapCount)
+    public virtual IEnumerator TapDetergente(int number_face)
     {
         // Taps are ignored while isSabaoMode is false. Each soaping case clears it for the length
         // of its animation, so a second tap cannot start an overlapping sponge run.
         if (isSabaoMode)
         {
-            switch (tapCount)
+            switch (number_face)
             {
                 case 1:
                     // Each spot soaps only once. A repeated tap on a soaped spot skips straight to

@@ -58,9 +58,9 @@ public class scriptAnimation : MonoBehaviour
 		Vector2 unitSize = new Vector2(1f / columnSize, 1f / rowSize);
 		int colNum = numberOfFrame % columnSize;
 		int rowNum = numberOfFrame / columnSize;
-		Vector2 realSize = new Vector2(colNum * unitSize.x, 1 - unitSize.y - (rowNum * unitSize.y));
+		Vector2 offset = new Vector2(colNum * unitSize.x, 1 - unitSize.y - (rowNum * unitSize.y));
 		// sharedMaterial is changed, so every renderer using this material shows the same frame.
-		GetComponent<Renderer>().sharedMaterial.mainTextureOffset = realSize;
+		GetComponent<Renderer>().sharedMaterial.mainTextureOffset = offset;
 		GetComponent<Renderer>().sharedMaterial.mainTextureScale = unitSize;
 	}
 
@@ -81,9 +81,9 @@ public class scriptAnimation : MonoBehaviour
 	        int row = index / columnSize;
 	
 	        // The start row and column move the whole animation inside a larger sheet.
-	        Vector2 realSize = new Vector2((column + colFrameStart) * unitSize1.x, 1 - unitSize1.y - (row + rowFrameStart) * unitSize1.y);
+	        Vector2 offset = new Vector2((column + colFrameStart) * unitSize1.x, 1 - unitSize1.y - (row + rowFrameStart) * unitSize1.y);
 
-	        GetComponent<Renderer>().sharedMaterial.mainTextureOffset = realSize;
+	        GetComponent<Renderer>().sharedMaterial.mainTextureOffset = offset;
 	
 	        GetComponent<Renderer>().sharedMaterial.mainTextureScale = unitSize1;
 		}
